@@ -53,7 +53,8 @@ namespace LicenseRegistration
             // the form is never run.
             if (string.IsNullOrEmpty(auiNumber) || string.IsNullOrEmpty(productCode))
             {
-               Shower.PopupMessageBox(ResourceBundleLicenseRegistration.GetResourceBundle().GetString("Application requires AUI number, Registration Code and Product Code as command line arguments"), ResourceBundleLicenseRegistration.GetResourceBundle().GetString("Error"));
+               Shower.PopupMessageBox(ResourceBundleLicenseRegistration.GetResourceBundle().GetString("Application requires AUI number and Product Code as command line arguments"), ResourceBundleLicenseRegistration.GetResourceBundle().GetString("Error"));
+               Environment.ExitCode = AlraLio.Utility.LicenseRegistrationAppInfo.REGISTRATION_NO_SUCCESS_EXIT_CODE;
             }
             else
             {
