@@ -25,7 +25,6 @@ namespace AlraLio.Utility.Printing
       /// </summary>
       public void PrintFitToPage(Control control, bool isLandscape)
       {
-         _bitmap?.Dispose();
          _bitmap = new Bitmap(control.Width, control.Height);
          DrawControl(control, Point.Empty);
          _printDocument.DefaultPageSettings.Landscape = isLandscape;

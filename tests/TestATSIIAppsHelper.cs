@@ -18,6 +18,7 @@ namespace LicenseRegistration
    public class TestATSIIAppsHelper
    {
       private FileLocationHelper fileLocationHelper;
+      private CultureInfo culture;
       private CultureInfo uiCulture;
 
 
@@ -26,6 +27,7 @@ namespace LicenseRegistration
       {
          fileLocationHelper = new FileLocationHelper(false, ApplicationType.ATSII, true);
          Directory.CreateDirectory(Path.GetDirectoryName(fileLocationHelper.GetFilePath("ATS2.ini")));
+         culture = Thread.CurrentThread.CurrentCulture;
          uiCulture = Thread.CurrentThread.CurrentUICulture;
       }
 
@@ -35,7 +37,7 @@ namespace LicenseRegistration
       {
          File.Delete(fileLocationHelper.GetFilePath("ATS2.ini"));
          CultureManager.Culture = null;
-         Thread.CurrentThread.CurrentCulture = uiCulture;
+         Thread.CurrentThread.CurrentCulture = culture;
          Thread.CurrentThread.CurrentUICulture = uiCulture;
       }
 

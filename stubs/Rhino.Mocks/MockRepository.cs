@@ -14,7 +14,7 @@ namespace Rhino.Mocks
    {
       private static readonly ProxyGenerator GENERATOR = new ProxyGenerator();
 
-      internal static Expectation LastExpectation;
+      internal static Expectation LastExpectation { get; private set; }
 
       private readonly List<Expectation> _expectations = new List<Expectation>();
       private readonly List<string> _failures = new List<string>();
