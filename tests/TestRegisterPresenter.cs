@@ -178,10 +178,10 @@ namespace LicenseRegistration
       {
          Control control = new Control();
          Expect.Call(viewMock.PrintableControl).Return(control);
-         Exception exception1 = new Exception("We need toner!");
+         Exception exception = new Exception("We need toner!");
          modelMock.Print(control, true);
-         LastCall.Throw(exception1);
-         showerMock.PopupErrorMessageBox(exception1);
+         LastCall.Throw(exception);
+         showerMock.PopupErrorMessageBox(exception);
 
          ReplayAndVerify(delegate
               {
